@@ -50,7 +50,7 @@ namespace React.New.VelvaTec.Call.Controller
             string stmt = "exec sp_api_IN  @pTYPE={0} ,@did={1} ,@ini={2} ,@fin={3} ,@agent={4} ,@rut={5}, @ani={6};";
             // AsNoTracking because the rows are only serialized back out; the procedure's result
             // columns must match the entity's mapped properties or materialization fails.
-            var x = await _context.w_IN_LH_Pensionados
+            var x = await _context.vW_IN_LH_Pensionados
                                .FromSqlRaw(stmt, Valor(flujo_In.dato), Valor(flujo_In.dato_1), Valor(flujo_In.dato_2), Valor(flujo_In.dato_3), Valor(flujo_In.dato_4), Valor(flujo_In.dato_5), Valor(flujo_In.dato_6))
                                .AsNoTracking()
                                .ToListAsync();

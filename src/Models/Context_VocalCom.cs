@@ -11,7 +11,7 @@ namespace React.New.VelvaTec.Call.Models
         {
         }
 
-        public DbSet<VW_IN_LH_Pensionados> w_IN_LH_Pensionados { get; set; }
+        public DbSet<VW_IN_LH_Pensionados> vW_IN_LH_Pensionados { get; set; }
         public DbSet<vocalcom_Resultante_in_Tipificaciones> vocalcom_Resultante_In_Tipificaciones { get; set; }
         public DbSet<CRM_vocalcom_CLIENTE_IVR> cRM_Vocalcom_CLIENTE_IVRs { get; set; }
         public DbSet<CLIENTE_VIDEOLLAMADAS> cLIENTE_VIDEOLLAMADAs { get; set; }
