@@ -50,11 +50,10 @@ namespace React.New.VelvaTec.Call.Controller
             string stmt = "exec sp_api_IN  @pTYPE={0} ,@did={1} ,@ini={2} ,@fin={3} ,@agent={4} ,@rut={5}, @ani={6};";
             // AsNoTracking because the rows are only serialized back out; the procedure's result
             // columns must match the entity's mapped properties or materialization fails.
-            var x = await _context.vW_IN_LH_Pensionados
+            return await _context.vW_IN_LH_Pensionados
                                .FromSqlRaw(stmt, Valor(flujo_In.dato), Valor(flujo_In.dato_1), Valor(flujo_In.dato_2), Valor(flujo_In.dato_3), Valor(flujo_In.dato_4), Valor(flujo_In.dato_5), Valor(flujo_In.dato_6))
                                .AsNoTracking()
                                .ToListAsync();
-            return x;
         }
 
         [HttpPost]
@@ -66,11 +65,10 @@ namespace React.New.VelvaTec.Call.Controller
             // Same procedure and argument order as vw_IN; the @pTYPE value sent in dato has to
             // make the procedure return rows with this entity's column shape.
             string stmt = "exec sp_api_IN  @pTYPE={0} ,@did={1} ,@ini={2} ,@fin={3} ,@agent={4} ,@rut={5}, @ani={6};";
-            var x = await _context.vocalcom_Resultante_In_Tipificaciones
+            return await _context.vocalcom_Resultante_In_Tipificaciones
                                .FromSqlRaw(stmt, Valor(flujo_In.dato), Valor(flujo_In.dato_1), Valor(flujo_In.dato_2), Valor(flujo_In.dato_3), Valor(flujo_In.dato_4), Valor(flujo_In.dato_5), Valor(flujo_In.dato_6))
                                .AsNoTracking()
                                .ToListAsync();
-            return x;
         }
 
         [HttpPost]
@@ -82,11 +80,10 @@ namespace React.New.VelvaTec.Call.Controller
             // Same call as vw_IN; the survey entity only materializes if @pTYPE selects a result
             // set with matching columns.
             string stmt = "exec sp_api_IN  @pTYPE={0} ,@did={1} ,@ini={2} ,@fin={3} ,@agent={4} ,@rut={5}, @ani={6};";
-            var x = await _context.cRM_Vocalcom_CLIENTE_IVRs
+            return await _context.cRM_Vocalcom_CLIENTE_IVRs
                                .FromSqlRaw(stmt, Valor(flujo_In.dato), Valor(flujo_In.dato_1), Valor(flujo_In.dato_2), Valor(flujo_In.dato_3), Valor(flujo_In.dato_4), Valor(flujo_In.dato_5), Valor(flujo_In.dato_6))
                                .AsNoTracking()
                                .ToListAsync();
-            return x;
         }
 
         [HttpPost]
@@ -97,11 +94,10 @@ namespace React.New.VelvaTec.Call.Controller
         {
             // Same call as vw_IN; @pTYPE must select the video call result shape.
             string stmt = "exec sp_api_IN  @pTYPE={0} ,@did={1} ,@ini={2} ,@fin={3} ,@agent={4} ,@rut={5}, @ani={6};";
-            var x = await _context.cLIENTE_VIDEOLLAMADAs
+            return await _context.cLIENTE_VIDEOLLAMADAs
                                .FromSqlRaw(stmt, Valor(flujo_In.dato), Valor(flujo_In.dato_1), Valor(flujo_In.dato_2), Valor(flujo_In.dato_3), Valor(flujo_In.dato_4), Valor(flujo_In.dato_5), Valor(flujo_In.dato_6))
                                .AsNoTracking()
                                .ToListAsync();
-            return x;
         }
 
         [HttpPost]
@@ -113,11 +109,10 @@ namespace React.New.VelvaTec.Call.Controller
             // Only dato and dato_1 are read, as @ini and @fin; the other request fields are
             // ignored.
             string stmt = "exec sp_Campana_Resultante_out_lh_v2 @ini={0} ,@fin={1};";
-            var x = await _context.vocalcom_Resultante_Out_Lhs
+            return await _context.vocalcom_Resultante_Out_Lhs
                                .FromSqlRaw(stmt, Valor(flujo_In.dato), Valor(flujo_In.dato_1))
                                .AsNoTracking()
                                .ToListAsync();
-            return x;
         }
 
         [HttpPost]
@@ -128,11 +123,10 @@ namespace React.New.VelvaTec.Call.Controller
         {
             // Only dato is read, passed as @company; an absent value arrives as an empty string.
             string stmt = "exec ddl_carga @company={0};";
-            var x = await _context.cRM_Vocalcom_Cargas
+            return await _context.cRM_Vocalcom_Cargas
                                .FromSqlRaw(stmt, Valor(flujo_In.dato))
                                .AsNoTracking()
                                .ToListAsync();
-            return x;
         }
 
         [HttpPost]
@@ -143,11 +137,10 @@ namespace React.New.VelvaTec.Call.Controller
         {
             // dato goes to @Campania and dato_1 to @Base.
             string stmt = "exec sp_RS_CuadroResumenOUT_v3 @Campania={0} ,@Base={1};";
-            var x = await _context.vocalcom_Tbl_Datos_Resumens
+            return await _context.vocalcom_Tbl_Datos_Resumens
                                .FromSqlRaw(stmt, Valor(flujo_In.dato), Valor(flujo_In.dato_1))
                                .AsNoTracking()
                                .ToListAsync();
-            return x;
         }
 
 
@@ -159,11 +152,10 @@ namespace React.New.VelvaTec.Call.Controller
         {
             // Only dato is read, passed as @Oid.
             string stmt = "exec sp_resultante_Campana_out_lh_v2 @Oid={0};";
-            var x = await _context.vocalcom_Detalle_Resultante_Outs
+            return await _context.vocalcom_Detalle_Resultante_Outs
                                .FromSqlRaw(stmt, Valor(flujo_In.dato))
                                .AsNoTracking()
                                .ToListAsync();
-            return x;
         }
 
         [HttpPost]
@@ -175,11 +167,10 @@ namespace React.New.VelvaTec.Call.Controller
             // Same seven-parameter order as sp_api_IN, but calls a different procedure whose rows
             // map to VW_DATA_CLIENTE.
             string stmt = "exec sp_api_IN_Resultante_Cliente  @pTYPE={0} ,@did={1} ,@ini={2} ,@fin={3} ,@agent={4} ,@rut={5}, @ani={6};";
-            var x = await _context.vW_DATA_CLIENTEs
+            return await _context.vW_DATA_CLIENTEs
                                .FromSqlRaw(stmt, Valor(flujo_In.dato), Valor(flujo_In.dato_1), Valor(flujo_In.dato_2), Valor(flujo_In.dato_3), Valor(flujo_In.dato_4), Valor(flujo_In.dato_5), Valor(flujo_In.dato_6))
                                .AsNoTracking()
                                .ToListAsync();
-            return x;
         }
 
         [HttpPost]
@@ -190,11 +181,10 @@ namespace React.New.VelvaTec.Call.Controller
         {
             // Takes no input; the procedure runs with no parameters on every call.
             string stmt = "exec sp_WF_CONTROL  ;";
-            var x = await _context.tbl_DATOS_ADICIONALES_WF_CONTROLs
+            return await _context.tbl_DATOS_ADICIONALES_WF_CONTROLs
                                .FromSqlRaw(stmt)
                                .AsNoTracking()
                                .ToListAsync();
-            return x;
         }
 
         [HttpPost]
@@ -205,11 +195,10 @@ namespace React.New.VelvaTec.Call.Controller
         {
             // Takes no input; the procedure runs with no parameters on every call.
             string stmt = "exec sp_WF  ;";
-            var x = await _context.tbl_DATOS_ADICIONALES_WFs
+            return await _context.tbl_DATOS_ADICIONALES_WFs
                                .FromSqlRaw(stmt)
                                .AsNoTracking()
                                .ToListAsync();
-            return x;
         }
     }
 }
